@@ -80,7 +80,7 @@ namespace CalveLio
             string id = System.Windows.Forms.SystemInformation.ComputerName.Trim();
             path = System.Windows.Forms.Application.StartupPath;
  
-            con = new SQLiteConnection("data source=" + path + @"\AlphaSMS.mdb");
+            con = new SQLiteConnection("data source=" + Path.Combine(path, "AlphaSMS.mdb"));
             scom = new SQLiteCommand(con);
         }
 

@@ -1,0 +1,121 @@
+// Replacement for GsmComm's GsmCommMain (the real library is not served here): talks AT commands in
+// PDU mode to a GSM modem on the serial port COM{n}, with only the members that CalveLio calls.
+using System;
+using System.IO;
+using System.IO.Ports;
+using System.Text;
+using System.Text.RegularExpressions;
+using GsmComm.Interfaces;
+using GsmComm.PduConverter;
+
+namespace GsmComm.Interfaces
+{
+    // What the modem code needs from a connection: one AT command sent, its final answer read.
+    public interface IProtocol
+    {
+        string ExecCommand(string command, string finalPattern);
+    }
+}
+
+namespace GsmComm.GsmCommunication
+{
+    public class SignalQualityInfo
+    {
+        public SignalQualityInfo(int signalStrength, int bitErrorRate)
+        {
+            this.SignalStrength = signalStrength;
+            this.BitErrorRate = bitErrorRate;
+        }
+
+        public int SignalStrength { get; private set; }
+
+        public int BitErrorRate { get; private set; }
+    }
+
+    public class GsmCommMain : IProtocol
+    {
+        private const string FinalAnswer = @"\r\n(OK|ERROR|\+CM[SE] ERROR: ?\d*)\r\n$";
+        private readonly SerialPort port;
+
+        public GsmCommMain()
+        {
+        }
+
+        public GsmCommMain(int port, int baudRate, int timeout)
+        {
+            this.port = new SerialPort("COM" + port, baudRate);
+            this.port.ReadTimeout = timeout;
+            this.port.WriteTimeout = timeout;
+        }
+
+        public void Open()
+        {
+            this.port.Open();
+            try
+            {
+                this.ExecCommand("AT", FinalAnswer);
+                this.ExecCommand("ATE0", FinalAnswer);
+                this.ExecCommand("AT+CMGF=0", FinalAnswer);
+            }
+            catch
+            {
+                this.port.Close();
+                throw;
+            }
+        }
+
+        public void Close()
+        {
+            this.port.Close();
+        }
+
+        public bool IsOpen()
+        {
+            return this.port != null && this.port.IsOpen;
+        }
+
+        public void EnableTemporarySmsBatchMode()
+        {
+            this.ExecCommand("AT+CMMS=1", FinalAnswer);
+        }
+
+        public void EnablePermanentSmsBatchMode()
+        {
+            this.ExecCommand("AT+CMMS=2", FinalAnswer);
+        }
+
+        public SignalQualityInfo GetSignalQuality()
+        {
+            Match match = Regex.Match(this.ExecCommand("AT+CSQ", FinalAnswer), @"\+CSQ: ?(\d+),(\d+)");
+            if (!match.Success)
+            {
+                throw new IOException("No signal quality in the modem's answer");
+            }
+            return new SignalQualityInfo(int.Parse(match.Groups[1].Value), int.Parse(match.Groups[2].Value));
+        }
+
+        public void SendMessage(OutgoingSmsPdu pdu)
+        {
+            this.ExecCommand("AT+CMGS=" + pdu.ActualLength, @"> $|" + FinalAnswer);
+            this.ExecCommand(pdu.ToString() + "\x1A", FinalAnswer);
+        }
+
+        // Sends one command and reads until the final answer; throws on ERROR or when the time-out passes.
+        public string ExecCommand(string command, string finalPattern)
+        {
+            this.port.DiscardInBuffer();
+            this.port.Write(command + (command.EndsWith("\x1A") ? "" : "\r"));
+            StringBuilder answer = new StringBuilder();
+            while (!Regex.IsMatch(answer.ToString(), finalPattern))
+            {
+                answer.Append((char)this.port.ReadByte());
+            }
+            string text = answer.ToString();
+            if (text.Contains("ERROR"))
+            {
+                throw new IOException(command + ": " + text.Trim());
+            }
+            return text;
+        }
+    }
+}
