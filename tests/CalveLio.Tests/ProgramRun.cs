@@ -1,21 +1,51 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Xunit;
-
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace CalveLio.Tests
 {
-    // Runs the program's own start (Program.Main); a timer answers each message box it shows
-    // (Yes to confirmations), and once the SMS Send window is up runs the step on it and closes it.
+    // The program finds its database beside the executable that started the process, so each test starts
+    // this assembly as a program of its own in the test folder: it runs the program's own start
+    // (Program.Main), prints the SMS Send window's buttons and every message box shown (answering Yes
+    // to confirmations), clicks the named button once the window is up, and closes the window.
     internal static class ProgramRun
     {
-        public static List<string> Run(Action<SMSSend> step)
+        public static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory;
+
+        public static List<string> Run(string button, string manualType = "")
         {
-            List<string> messages = new List<string>();
+            ProcessStartInfo start = new ProcessStartInfo("mono", "CalveLio.Tests.exe " + button + " \"" + manualType + "\"")
+            {
+                WorkingDirectory = Folder,
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            };
+            start.EnvironmentVariables["LD_PRELOAD"] = Path.Combine(Folder, "ptyioctl.so");
+            using (Process program = Process.Start(start))
+            {
+                List<string> lines = new List<string>();
+                string line;
+                while ((line = program.StandardOutput.ReadLine()) != null)
+                {
+                    lines.Add(line);
+                }
+                program.WaitForExit();
+                return lines;
+            }
+        }
+
+        public static List<string> Messages(string button, string manualType = "")
+        {
+            return Run(button, manualType).Where(line => line.StartsWith("box: ")).Select(line => line.Substring(5)).ToList();
+        }
+
+        public static void Main(string[] args)
+        {
+            Manual.web_SMS_type = args[1];
             bool started = false;
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
@@ -24,26 +54,32 @@ namespace CalveLio.Tests
                 Form box = forms.FirstOrDefault(form => form.GetType().Name == "MessageBoxForm" && form.Visible);
                 if (box != null)
                 {
-                    messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                    Console.WriteLine("box: " + text.Replace("\r", "").Replace("\n", " "));
                     box.DialogResult = box.Text == "Confirmation" ? DialogResult.Yes : DialogResult.OK;
                     return;
                 }
                 SMSSend window = forms.OfType<SMSSend>().FirstOrDefault(form => form.Visible);
-                if (step != null && !started && window != null)
+                if (!started && window != null)
                 {
                     started = true;
-                    window.BeginInvoke((Action)(() => { step(window); window.Close(); }));
+                    foreach (Button shown in window.Controls.OfType<Button>())
+                    {
+                        Console.WriteLine("button: " + shown.Text.Replace("\r\n", " ") + (shown.Image != null ? " (picture)" : ""));
+                    }
+                    Console.WriteLine("signal picture: " + ((PictureBox)window.Controls["pictureBoxGSMTower"]).BackgroundImage.Size);
+                    window.BeginInvoke((Action)(() =>
+                    {
+                        if (window.Controls[args[0]] != null)
+                        {
+                            ((Button)window.Controls[args[0]]).PerformClick();
+                        }
+                        window.Close();
+                    }));
                 }
             };
             timer.Start();
             typeof(SMSSend).Assembly.EntryPoint.Invoke(null, null);
-            timer.Dispose();
-            return messages;
-        }
-
-        public static void Click(SMSSend window, string button)
-        {
-            ((Button)window.Controls[button]).PerformClick();
         }
     }
 }

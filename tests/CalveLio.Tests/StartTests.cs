@@ -1,6 +1,3 @@
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
 using Xunit;
 
 namespace CalveLio.Tests
@@ -10,15 +7,14 @@ namespace CalveLio.Tests
         [Fact]
         public void StartOpensSmsSendWindowWithItsButtonsAndSignalPicture()
         {
-            string[] buttons = null;
-            Image signal = null;
-            ProgramRun.Run(window =>
+            Database.Reset();
+            Assert.Equal(new[]
             {
-                buttons = window.Controls.OfType<Button>().Select(button => button.Text).OrderBy(text => text).ToArray();
-                signal = ((PictureBox)window.Controls["pictureBoxGSMTower"]).BackgroundImage;
-            });
-            Assert.Equal(new[] { " Web Route 1\r\n English SMS", " Web Route 2\r\n Language SMS", "GSM SMS" }, buttons);
-            Assert.NotNull(signal);
+                "button:  Web Route 2  Language SMS (picture)",
+                "button:  Web Route 1  English SMS (picture)",
+                "button: GSM SMS (picture)",
+                "signal picture: {Width=16, Height=16}"
+            }, ProgramRun.Run("-"));
         }
     }
 }
