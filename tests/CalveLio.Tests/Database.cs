@@ -1,5 +1,9 @@
 using System.Data.SQLite;
 using System.IO;
+using Xunit;
+
+// The tests share the program's folder, its database and the stand-ins' records: one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace CalveLio.Tests
 {

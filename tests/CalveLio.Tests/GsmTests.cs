@@ -12,7 +12,7 @@ namespace CalveLio.Tests
         public void GsmSendsShortAndLongRowsThroughTheModem()
         {
             Database.Reset(Waiting + "'Hello', '+15550100')", Waiting + "'" + new string('x', 200) + "', '5550101')");
-            using (ModemStandIn modem = new ModemStandIn())
+            using (StandIn modem = StandIn.Modem())
             {
                 ProgramRun.Run("btnCreateSMS");
                 string[] pdus = File.ReadAllLines(modem.Record);
@@ -43,7 +43,7 @@ namespace CalveLio.Tests
         public void GsmStopsAfterItsTriesWhenTheModemRefusesSends()
         {
             Database.Reset(Waiting + "'One', '5550100')", Waiting + "'Two', '5550101')");
-            using (ModemStandIn modem = new ModemStandIn(refuse: true))
+            using (StandIn modem = StandIn.Modem(refuse: true))
             {
                 string message = ProgramRun.Messages("btnCreateSMS").Last();
                 Assert.StartsWith("SMS Can't Send since last 2 try", message);

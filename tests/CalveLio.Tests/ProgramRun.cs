@@ -11,7 +11,8 @@ namespace CalveLio.Tests
     // The program finds its database beside the executable that started the process, so each test starts
     // this assembly as a program of its own in the test folder: it runs the program's own start
     // (Program.Main), prints the SMS Send window's buttons and every message box shown (answering Yes
-    // to confirmations), clicks the named button once the window is up, and closes the window.
+    // to confirmations), clicks the named button once the window is up, and closes the window (with manual
+    // messages the window sends them and closes itself).
     internal static class ProgramRun
     {
         public static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory;
@@ -68,14 +69,17 @@ namespace CalveLio.Tests
                         Console.WriteLine("button: " + shown.Text.Replace("\r\n", " ") + (shown.Image != null ? " (picture)" : ""));
                     }
                     Console.WriteLine("signal picture: " + ((PictureBox)window.Controls["pictureBoxGSMTower"]).BackgroundImage.Size);
-                    window.BeginInvoke((Action)(() =>
+                    if (Manual.web_SMS_type == "")
                     {
-                        if (window.Controls[args[0]] != null)
+                        window.BeginInvoke((Action)(() =>
                         {
-                            ((Button)window.Controls[args[0]]).PerformClick();
-                        }
-                        window.Close();
-                    }));
+                            if (window.Controls[args[0]] != null)
+                            {
+                                ((Button)window.Controls[args[0]]).PerformClick();
+                            }
+                            window.Close();
+                        }));
+                    }
                 }
             };
             timer.Start();
