@@ -185,7 +185,7 @@ namespace CalveLio
 
             }
 
-            if (path1.IndexOf(":") != 1 || path4.ToUpper().Contains(path2.ToUpper()))
+            if ((path1.IndexOf(":") != 1 && path2 != "/") || path4.ToUpper().Contains(path2.ToUpper()))
 
                 findpath = "Remote";
 
