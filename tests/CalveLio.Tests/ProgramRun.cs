@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace CalveLio.Tests
@@ -28,14 +29,12 @@ namespace CalveLio.Tests
             start.EnvironmentVariables["LD_PRELOAD"] = Path.Combine(Folder, "ptyioctl.so");
             using (Process program = Process.Start(start))
             {
-                List<string> lines = new List<string>();
-                string line;
-                while ((line = program.StandardOutput.ReadLine()) != null)
+                Task<string> output = program.StandardOutput.ReadToEndAsync();
+                if (!program.WaitForExit(120000))
                 {
-                    lines.Add(line);
+                    program.Kill();
                 }
-                program.WaitForExit();
-                return lines;
+                return output.Result.Split('\n').Where(line => line != "").ToList();
             }
         }
 
