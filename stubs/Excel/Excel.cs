@@ -19,6 +19,7 @@ namespace Microsoft.Office.Interop.Excel
             get { return this.workbooks; }
         }
 
+        // No Excel process runs behind the stand-in: nothing is left to end.
         public void Quit()
         {
         }
@@ -44,13 +45,12 @@ namespace Microsoft.Office.Interop.Excel
     public class Workbook : _Workbook
     {
         private readonly Worksheet sheet = new Worksheet();
+        private readonly string name;
 
         public Workbook(string name)
         {
-            this.Name = name;
+            this.name = name;
         }
-
-        public string Name { get; private set; }
 
         public object ActiveSheet
         {
@@ -59,7 +59,7 @@ namespace Microsoft.Office.Interop.Excel
 
         public void Close(object SaveChanges, object Filename, object RouteWorkbook)
         {
-            File.WriteAllLines(this.Name + ".txt", this.sheet.Cells.Rows());
+            File.WriteAllLines(this.name + ".txt", this.sheet.Cells.Rows());
         }
     }
 

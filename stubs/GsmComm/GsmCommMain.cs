@@ -21,21 +21,48 @@ namespace GsmComm.GsmCommunication
 {
     public class SignalQualityInfo
     {
-        public SignalQualityInfo(int signalStrength, int bitErrorRate)
+        public SignalQualityInfo(int signalStrength)
         {
             this.SignalStrength = signalStrength;
-            this.BitErrorRate = bitErrorRate;
         }
 
         public int SignalStrength { get; private set; }
-
-        public int BitErrorRate { get; private set; }
     }
 
-    public class GsmCommMain : IProtocol
+    // The AT command link over the serial port.
+    internal class SerialProtocol : IProtocol
+    {
+        private readonly SerialPort port;
+
+        public SerialProtocol(SerialPort port)
+        {
+            this.port = port;
+        }
+
+        // Sends one command and reads until the final answer; throws on ERROR or when the time-out passes.
+        public string ExecCommand(string command, string finalPattern)
+        {
+            this.port.DiscardInBuffer();
+            this.port.Write(command + (command.EndsWith("\x1A") ? "" : "\r"));
+            StringBuilder answer = new StringBuilder();
+            while (!Regex.IsMatch(answer.ToString(), finalPattern))
+            {
+                answer.Append((char)this.port.ReadByte());
+            }
+            string text = answer.ToString();
+            if (text.Contains("ERROR"))
+            {
+                throw new IOException(command + ": " + text.Trim());
+            }
+            return text;
+        }
+    }
+
+    public class GsmCommMain
     {
         private const string FinalAnswer = @"\r\n(OK|ERROR|\+CM[SE] ERROR: ?\d*)\r\n$";
         private readonly SerialPort port;
+        private readonly IProtocol protocol;
 
         public GsmCommMain()
         {
@@ -46,6 +73,7 @@ namespace GsmComm.GsmCommunication
             this.port = new SerialPort("COM" + port, baudRate);
             this.port.ReadTimeout = timeout;
             this.port.WriteTimeout = timeout;
+            this.protocol = new SerialProtocol(this.port);
         }
 
         public void Open()
@@ -53,9 +81,9 @@ namespace GsmComm.GsmCommunication
             this.port.Open();
             try
             {
-                this.ExecCommand("AT", FinalAnswer);
-                this.ExecCommand("ATE0", FinalAnswer);
-                this.ExecCommand("AT+CMGF=0", FinalAnswer);
+                this.protocol.ExecCommand("AT", FinalAnswer);
+                this.protocol.ExecCommand("ATE0", FinalAnswer);
+                this.protocol.ExecCommand("AT+CMGF=0", FinalAnswer);
             }
             catch
             {
@@ -76,46 +104,28 @@ namespace GsmComm.GsmCommunication
 
         public void EnableTemporarySmsBatchMode()
         {
-            this.ExecCommand("AT+CMMS=1", FinalAnswer);
+            this.protocol.ExecCommand("AT+CMMS=1", FinalAnswer);
         }
 
         public void EnablePermanentSmsBatchMode()
         {
-            this.ExecCommand("AT+CMMS=2", FinalAnswer);
+            this.protocol.ExecCommand("AT+CMMS=2", FinalAnswer);
         }
 
         public SignalQualityInfo GetSignalQuality()
         {
-            Match match = Regex.Match(this.ExecCommand("AT+CSQ", FinalAnswer), @"\+CSQ: ?(\d+),(\d+)");
+            Match match = Regex.Match(this.protocol.ExecCommand("AT+CSQ", FinalAnswer), @"\+CSQ: ?(\d+),");
             if (!match.Success)
             {
                 throw new IOException("No signal quality in the modem's answer");
             }
-            return new SignalQualityInfo(int.Parse(match.Groups[1].Value), int.Parse(match.Groups[2].Value));
+            return new SignalQualityInfo(int.Parse(match.Groups[1].Value));
         }
 
         public void SendMessage(OutgoingSmsPdu pdu)
         {
-            this.ExecCommand("AT+CMGS=" + pdu.ActualLength, @"> $|" + FinalAnswer);
-            this.ExecCommand(pdu.ToString() + "\x1A", FinalAnswer);
-        }
-
-        // Sends one command and reads until the final answer; throws on ERROR or when the time-out passes.
-        public string ExecCommand(string command, string finalPattern)
-        {
-            this.port.DiscardInBuffer();
-            this.port.Write(command + (command.EndsWith("\x1A") ? "" : "\r"));
-            StringBuilder answer = new StringBuilder();
-            while (!Regex.IsMatch(answer.ToString(), finalPattern))
-            {
-                answer.Append((char)this.port.ReadByte());
-            }
-            string text = answer.ToString();
-            if (text.Contains("ERROR"))
-            {
-                throw new IOException(command + ": " + text.Trim());
-            }
-            return text;
+            this.protocol.ExecCommand("AT+CMGS=" + pdu.ActualLength, @"> $|" + FinalAnswer);
+            this.protocol.ExecCommand(pdu.ToString() + "\x1A", FinalAnswer);
         }
     }
 }
