@@ -13,7 +13,7 @@ namespace GsmComm.Interfaces
     // What the modem code needs from a connection: one AT command sent, its final answer read.
     public interface IProtocol
     {
-        string ExecCommand(string command, string finalPattern);
+        string ExecCommand(string data, string finalPattern);
     }
 }
 
@@ -39,11 +39,11 @@ namespace GsmComm.GsmCommunication
             this.port = port;
         }
 
-        // Sends one command and reads until the final answer; throws on ERROR or when the time-out passes.
-        public string ExecCommand(string command, string finalPattern)
+        // Writes the data and reads until the final answer; throws on ERROR or when the time-out passes.
+        public string ExecCommand(string data, string finalPattern)
         {
             this.port.DiscardInBuffer();
-            this.port.Write(command + (command.EndsWith("\x1A") ? "" : "\r"));
+            this.port.Write(data);
             StringBuilder answer = new StringBuilder();
             while (!Regex.IsMatch(answer.ToString(), finalPattern))
             {
@@ -52,7 +52,7 @@ namespace GsmComm.GsmCommunication
             string text = answer.ToString();
             if (text.Contains("ERROR"))
             {
-                throw new IOException(command + ": " + text.Trim());
+                throw new IOException(data.Trim() + ": " + text.Trim());
             }
             return text;
         }
@@ -81,9 +81,9 @@ namespace GsmComm.GsmCommunication
             this.port.Open();
             try
             {
-                this.protocol.ExecCommand("AT", FinalAnswer);
-                this.protocol.ExecCommand("ATE0", FinalAnswer);
-                this.protocol.ExecCommand("AT+CMGF=0", FinalAnswer);
+                this.Exec("AT");
+                this.Exec("ATE0");
+                this.Exec("AT+CMGF=0");
             }
             catch
             {
@@ -104,17 +104,17 @@ namespace GsmComm.GsmCommunication
 
         public void EnableTemporarySmsBatchMode()
         {
-            this.protocol.ExecCommand("AT+CMMS=1", FinalAnswer);
+            this.Exec("AT+CMMS=1");
         }
 
         public void EnablePermanentSmsBatchMode()
         {
-            this.protocol.ExecCommand("AT+CMMS=2", FinalAnswer);
+            this.Exec("AT+CMMS=2");
         }
 
         public SignalQualityInfo GetSignalQuality()
         {
-            Match match = Regex.Match(this.protocol.ExecCommand("AT+CSQ", FinalAnswer), @"\+CSQ: ?(\d+),");
+            Match match = Regex.Match(this.Exec("AT+CSQ"), @"\+CSQ: ?(\d+),");
             if (!match.Success)
             {
                 throw new IOException("No signal quality in the modem's answer");
@@ -124,8 +124,14 @@ namespace GsmComm.GsmCommunication
 
         public void SendMessage(OutgoingSmsPdu pdu)
         {
-            this.protocol.ExecCommand("AT+CMGS=" + pdu.ActualLength, @"> $|" + FinalAnswer);
+            this.protocol.ExecCommand("AT+CMGS=" + pdu.ActualLength + "\r", @"> $|" + FinalAnswer);
             this.protocol.ExecCommand(pdu.ToString() + "\x1A", FinalAnswer);
+        }
+
+        // One AT command, ended by a carriage return, up to its final answer.
+        private string Exec(string command)
+        {
+            return this.protocol.ExecCommand(command + "\r", FinalAnswer);
         }
     }
 }

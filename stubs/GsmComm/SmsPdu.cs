@@ -29,13 +29,11 @@ namespace GsmComm.PduConverter
 
         internal SmsSubmitPdu(List<byte> septets, string destinationAddress, string smscAddress, byte dataCodingScheme, byte[] header)
         {
-            string digits = destinationAddress.TrimStart('+');
             StringBuilder pdu = new StringBuilder();
             pdu.Append(header.Length > 0 ? "41" : "01");
             pdu.Append("00");
-            pdu.Append(digits.Length.ToString("X2"));
-            pdu.Append(destinationAddress.StartsWith("+") ? "91" : "81");
-            pdu.Append(Semioctets(digits));
+            pdu.Append(destinationAddress.TrimStart('+').Length.ToString("X2"));
+            pdu.Append(Address(destinationAddress));
             pdu.Append("00");
             pdu.Append(dataCodingScheme.ToString("X2"));
             int fillBits = header.Length > 0 ? (7 - (header.Length * 8) % 7) % 7 : 0;
@@ -44,7 +42,7 @@ namespace GsmComm.PduConverter
             pdu.Append(BitConverter.ToString(Pack(septets, header, fillBits)).Replace("-", ""));
             this.tpdu = pdu.ToString();
             this.smsc = smscAddress.Length == 0 ? "00"
-                : ((smscAddress.TrimStart('+').Length + 1) / 2 + 1).ToString("X2") + (smscAddress.StartsWith("+") ? "91" : "81") + Semioctets(smscAddress.TrimStart('+'));
+                : ((smscAddress.TrimStart('+').Length + 1) / 2 + 1).ToString("X2") + Address(smscAddress);
         }
 
         public override int ActualLength
@@ -79,15 +77,17 @@ namespace GsmComm.PduConverter
             return septets;
         }
 
-        private static string Semioctets(string digits)
+        // Type of number (international with '+', else unknown), then the digits in swapped semi-octets.
+        private static string Address(string address)
         {
-            StringBuilder swapped = new StringBuilder();
+            string digits = address.TrimStart('+');
+            StringBuilder field = new StringBuilder(address.StartsWith("+") ? "91" : "81");
             string padded = digits.Length % 2 == 0 ? digits : digits + "F";
             for (int i = 0; i < padded.Length; i += 2)
             {
-                swapped.Append(padded[i + 1]).Append(padded[i]);
+                field.Append(padded[i + 1]).Append(padded[i]);
             }
-            return swapped.ToString();
+            return field.ToString();
         }
 
         // The header octets, then the septets packed least significant bit first from a septet boundary.
