@@ -20,11 +20,11 @@ namespace CalveLio.Tests
         {
             using (StandIn gateway = StandIn.Gateway(credit: 5))
             {
-                Database.Reset(Route(gateway, "1", ""), Waiting + "'Hello one', '5550100')", Waiting + "'Hello two', '5550101')");
+                Database.Reset(Route(gateway, "1", ""), Waiting + "'Hello one', '5550100')", Waiting + "'Tom & Jerry #2 + 3', '+5550101')");
                 List<string> messages = ProgramRun.Messages("button1");
                 Assert.Equal("Your Web1 Route SMS Balance...  Credit: 5   Are you sure to SEND SMS ? ", messages.First());
                 Assert.StartsWith("2 Messages Send in", messages.Last());
-                Assert.Equal(new[] { "5550100\tHello one", "5550101\tHello two" }, File.ReadAllLines(gateway.Record));
+                Assert.Equal(new[] { "5550100\tHello one", "+5550101\tTom & Jerry #2 + 3" }, File.ReadAllLines(gateway.Record));
                 Assert.Equal("Credit: 3", new WebClient().DownloadString(gateway.Address + "balance"));
             }
             Assert.Equal("0", Database.Value("select count(*) from SMS_Table where OK <> 'T'"));
@@ -39,6 +39,18 @@ namespace CalveLio.Tests
                 Assert.StartsWith("Report  Invalid", ProgramRun.Messages("button2").Last());
             }
             Assert.Equal("T F", Database.Value("select group_concat(OK, ' ') from (select OK from SMS_Table order by SMS_ID)"));
+        }
+
+        [Fact]
+        public void WebBalanceWithoutCreditSendsNothing()
+        {
+            using (StandIn gateway = StandIn.Gateway(credit: 5))
+            {
+                Database.Reset("update SMS_Settings set root1 = '" + gateway.Address + "send?to=<To>&text=<SMSText>', Balanceroot1 = '" + gateway.Address + "send'", Waiting + "'Hello', '5550100')");
+                Assert.Equal("Report  Invalid number", ProgramRun.Messages("button1").Last());
+                Assert.Empty(File.ReadAllLines(gateway.Record));
+            }
+            Assert.Equal("F", Database.Value("select OK from SMS_Table"));
         }
 
         [Fact]

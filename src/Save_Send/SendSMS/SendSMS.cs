@@ -328,6 +328,7 @@ namespace CalveLio
                                     {
                                         response.Close();
                                     }
+                                    return;
                                 }
                             }
                             catch (Exception exception)
@@ -392,8 +393,8 @@ namespace CalveLio
                                 {
                                     try 
                                     {
-                                        str2 = str.Replace("<SMSText>", str6);
-                                        str2 = str2.Replace("<To>", str7);
+                                        str2 = str.Replace("<SMSText>", Uri.EscapeDataString(str6));
+                                        str2 = str2.Replace("<To>", Uri.EscapeDataString(str7));
                                         request2 = (HttpWebRequest)WebRequest.Create(str2);
                                         if ((!str2.Trim().ToUpper().StartsWith("HTTP://SMSNMMS.CO.IN") && !str2.Trim().StartsWith("http://smsidea")) && ((!str2.Trim().StartsWith("http://dndsms.rudrasoftwares.net/") && !str2.Trim().StartsWith("http://mobileadz.in")) && str2.Trim().ToLower().StartsWith("http://sms.thinkertechnology.com")))
                                         {
