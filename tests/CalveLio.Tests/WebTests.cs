@@ -46,7 +46,7 @@ namespace CalveLio.Tests
         {
             using (StandIn gateway = StandIn.Gateway(credit: 5))
             {
-                Database.Reset("update SMS_Settings set root1 = '" + gateway.Address + "send?to=<To>&text=<SMSText>', Balanceroot1 = '" + gateway.Address + "send'", Waiting + "'Hello', '5550100')");
+                Database.Reset(Route(gateway, "1", ""), "update SMS_Settings set Balanceroot1 = '" + gateway.Address + "send'", Waiting + "'Hello', '5550100')");
                 Assert.Equal("Report  Invalid number", ProgramRun.Messages("button1").Last());
                 Assert.Empty(File.ReadAllLines(gateway.Record));
             }
