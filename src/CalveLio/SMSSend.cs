@@ -45,12 +45,12 @@ namespace CalveLio
 
         private void SMS_GSM()
         {
-            double totalMinutes;
-            double num;
-            double num2;
+            double startMinutes;
+            double elapsedMinutes;
+            double endMinutes;
             this.gsm_defaultvalue();
             Cursor.Current = Cursors.WaitCursor;
-            DataTable table = new DataTable();
+            DataTable countTable = new DataTable();
             DBM.Main_Open();
             DBM.dt_Setup = DBM.SelectMethod("Select * from SMS_Settings");
             this.gsmcount = Convert.ToInt32(DBM.dt_Setup.Rows[0]["SMS_counting"].ToString().Trim());
@@ -71,8 +71,8 @@ namespace CalveLio
                 DBM.Box_error("Wrong GSM Limit or counter \npl. goto Software Settings --> GSM for change settings ");
                 return;
             }
-            DataTable table2 = DBM.SelectMethod("Select * from SMS_Table where OK <> 'T' ");
-            if (table2.Rows.Count == 0)
+            DataTable waitingTable = DBM.SelectMethod("Select * from SMS_Table where OK <> 'T' ");
+            if (waitingTable.Rows.Count == 0)
             {
                 DBM.Box_display("Smart Message Box is Empty !");
                 this.gsm_defaultvalue();
@@ -94,34 +94,34 @@ namespace CalveLio
                 }
                 if (GSM.comm.IsOpen())
                 {
-                    totalMinutes = DateTime.Now.TimeOfDay.TotalMinutes;
+                    startMinutes = DateTime.Now.TimeOfDay.TotalMinutes;
                     this.pictureBoxGSMTower.BackgroundImage = CalveLio.Properties.Resources.Signal_0;
                     this.lblProcessSMS.Text = "GSM Modem Connected.....OK";
-                    this.progressBar1.Maximum = table2.Rows.Count;
-                    string str = "";
-                    string no = "";
-                    string str3 = "";
-                    int num3 = 0;
-                    int num4 = 0;
-                    if (table2.Rows.Count < 4)
+                    this.progressBar1.Maximum = waitingTable.Rows.Count;
+                    string smsText = "";
+                    string number = "";
+                    string smsId = "";
+                    int failCount = 0;
+                    int tryLimit = 0;
+                    if (waitingTable.Rows.Count < 4)
                     {
-                        num4 = table2.Rows.Count;
+                        tryLimit = waitingTable.Rows.Count;
                     }
                     else
                     {
-                        num4 = 4;
+                        tryLimit = 4;
                     }
-                    int num5 = 0;
+                    int sentTotal = 0;
                     try
                     {
-                        table = DBM.SelectMethod("Select  COUNT(*) from SMS_Table where OK <>'F' ");
-                        num5 = Convert.ToInt32(table.Rows[0][0].ToString().Trim());
+                        countTable = DBM.SelectMethod("Select  COUNT(*) from SMS_Table where OK <>'F' ");
+                        sentTotal = Convert.ToInt32(countTable.Rows[0][0].ToString().Trim());
                     }
                     catch
                     {
                         DBM.Box_error("Error SMS Send AC 1\r\nCall Brightline support");
                     }
-                    foreach (DataRow row in table2.Rows)
+                    foreach (DataRow row in waitingTable.Rows)
                     {
                         DBM.flash = false;
                         DBM.unicode = row["NationalMesage1"].ToString() == "T";
@@ -151,21 +151,21 @@ namespace CalveLio
                             this.pictureBoxGSMTower.BackgroundImage = CalveLio.Properties.Resources.Signal_5;
                         }
                         this.pictureBoxGSMTower.Refresh();
-                        str = row["SMS_Text"].ToString().Trim();
-                        no = row["M1"].ToString();
-                        str3 = row["SMS_ID"].ToString();
-                        this.lblProcessSMS.Text = no + "\r\n--------------------------\r\n" + str;
+                        smsText = row["SMS_Text"].ToString().Trim();
+                        number = row["M1"].ToString();
+                        smsId = row["SMS_ID"].ToString();
+                        this.lblProcessSMS.Text = number + "\r\n--------------------------\r\n" + smsText;
                         this.lblProcessSMS.Refresh();
                         this.lblSMSCredit.Text = "SMS Counter " + (this.gsmcount + DBM.smscount) + " (Limit " + this.gsmlimit + ")";
                         this.lblSMSCredit.Refresh();
-                        if (no.Trim() != "")
+                        if (number.Trim() != "")
                         {
-                            DBM.s1 = GSM.GSM_SMS_EngLong(str, no);
+                            DBM.s1 = GSM.GSM_SMS_EngLong(smsText, number);
                             if (DBM.s1 == "Ok")
                             {
-                                num5++;
-                                num3 = 0;
-                                DBM.ExecuteMethod("Update SMS_Table set OK = 'T' where sms_ID = " + str3);
+                                sentTotal++;
+                                failCount = 0;
+                                DBM.ExecuteMethod("Update SMS_Table set OK = 'T' where sms_ID = " + smsId);
                                 DBM.ExecuteMethod("update sms_settings set sms_counting  = " + (DBM.smscount + this.gsmcount));
                                 this.progressBar1.Value++;
                                 if ((DBM.smscount + this.gsmcount) >= this.gsmlimit)
@@ -180,14 +180,14 @@ namespace CalveLio
                             {
                                 if (DBM.sms_problem_Stop == "No")
                                 {
-                                    DBM.sms_problem_no = no;
-                                    DBM.sms_problem_txt = str;
+                                    DBM.sms_problem_no = number;
+                                    DBM.sms_problem_txt = smsText;
                                     DBM.Box_error("Problem in SMS");
                                 }
-                                num3++;
-                                if (num3 >= num4)
+                                failCount++;
+                                if (failCount >= tryLimit)
                                 {
-                                    DBM.Box_error("SMS Can't Send since last " + num4 + " try \n pl. check your GSM dongle/modem Tower,SIM Balance, SIM Activation");
+                                    DBM.Box_error("SMS Can't Send since last " + tryLimit + " try \n pl. check your GSM dongle/modem Tower,SIM Balance, SIM Activation");
                                     DBM.ExecuteMethod("update sms_settings set sms_counting  = " + (DBM.smscount + this.gsmcount));
                                     this.gsm_defaultvalue();
                                     return;
@@ -195,10 +195,10 @@ namespace CalveLio
                             }
                         }
                     }
-                    num2 = DateTime.Now.TimeOfDay.TotalMinutes;
-                    num = num2 - totalMinutes;
-                    string text = string.Format("{0:N2}", num);
-                    DBM.Box_display(string.Concat(new object[] { DBM.smscount, "  Messages Send in ", text, " Minutes \nand ", DBM.smscount.ToString().Trim(), " SMS Credit used" }));
+                    endMinutes = DateTime.Now.TimeOfDay.TotalMinutes;
+                    elapsedMinutes = endMinutes - startMinutes;
+                    string minutes = string.Format("{0:N2}", elapsedMinutes);
+                    DBM.Box_display(DBM.smscount + "  Messages Send in " + minutes + " Minutes \nand " + DBM.smscount.ToString().Trim() + " SMS Credit used");
                     this.gsm_defaultvalue();
                 }
             }
@@ -229,23 +229,23 @@ namespace CalveLio
         private void SMS_WEB()
         {
             Cursor.Current = Cursors.WaitCursor;
-            DataTable table = new DataTable();
-            string str = "";
-            string str2 = "";
-            string str3 = "";
-            double num = 0.0;
-            double num2 = 0.0;
-            double num3 = 0.0;
-            string str5 = "No";
+            DataTable waitingTable = new DataTable();
+            string routeUrl = "";
+            string sendUrl = "";
+            string balanceUrl = "";
+            double startMinutes = 0.0;
+            double endMinutes = 0.0;
+            double elapsedMinutes = 0.0;
+            string verification = "No";
             this.web_defaultvalue();
             DBM.Main_Open();
             DBM.dt_Setup = DBM.SelectMethod("Select * from SMS_Settings");
-            str5 = DBM.dt_Setup.Rows[0]["smsverification"].ToString().Trim();
+            verification = DBM.dt_Setup.Rows[0]["smsverification"].ToString().Trim();
             if (this.smstype == "Web1")
             {
-                str = DBM.dt_Setup.Rows[0]["root1"].ToString().Trim();
-                str3 = DBM.dt_Setup.Rows[0]["Balanceroot1"].ToString().Trim();
-                if (str.Trim().Length == 0)
+                routeUrl = DBM.dt_Setup.Rows[0]["root1"].ToString().Trim();
+                balanceUrl = DBM.dt_Setup.Rows[0]["Balanceroot1"].ToString().Trim();
+                if (routeUrl.Trim().Length == 0)
                 {
                     DBM.Box_error("SMS API Not Set for Web Route 1");
                     return;
@@ -253,35 +253,35 @@ namespace CalveLio
             }
             else if (this.smstype == "Web2")
             {
-                str = DBM.dt_Setup.Rows[0]["root2"].ToString().Trim();
-                str3 = DBM.dt_Setup.Rows[0]["Balanceroot2"].ToString().Trim();
-                if (str.Trim().Length == 0)
+                routeUrl = DBM.dt_Setup.Rows[0]["root2"].ToString().Trim();
+                balanceUrl = DBM.dt_Setup.Rows[0]["Balanceroot2"].ToString().Trim();
+                if (routeUrl.Trim().Length == 0)
                 {
                     DBM.Box_error("SMS API Not Set for Web Route 2");
                     return;
                 }
             }
-            if (str3.Contains("Whatsapp"))
+            if (balanceUrl.Contains("Whatsapp"))
             {
-                DBM.str_webroot1 = str;
-                DBM.str_webroot1credit = str3;
-                SMSSending sending2 = new SMSSending
+                DBM.str_webroot1 = routeUrl;
+                DBM.str_webroot1credit = balanceUrl;
+                SMSSending sending = new SMSSending
                 {
                     StartPosition = FormStartPosition.CenterScreen
                 };
-                sending2.ShowDialog(this);
+                sending.ShowDialog(this);
             }
             else
             {
                 if (Manual.web_SMS_type == "Manual1" || Manual.web_SMS_type == "Manual2")
                 {
-                    table = DBM.SelectMethod("Select * from SMS_Table_manual where OK <> 'T'");
+                    waitingTable = DBM.SelectMethod("Select * from SMS_Table_manual where OK <> 'T'");
                 }
                 else
                 {
-                    table = DBM.SelectMethod("Select * from SMS_Table where OK <> 'T'");
+                    waitingTable = DBM.SelectMethod("Select * from SMS_Table where OK <> 'T'");
                 }
-                if (table.Rows.Count == 0)
+                if (waitingTable.Rows.Count == 0)
                 {
                     DBM.Box_display("Smart Message Box is Empty !");
                     this.web_defaultvalue();
@@ -292,23 +292,22 @@ namespace CalveLio
                     {
                         this.lblProcessSMS.Text = "Try to connect with " + this.smstype + " Route Service.....pl. wait...";
                         this.lblProcessSMS.Refresh();
-                        if (str3.Trim() != "")
+                        if (balanceUrl.Trim() != "")
                         {
                             HttpWebRequest request = null;
                             HttpWebResponse response = null;
                             StreamReader reader = null;
-                            int num4 = 0;
                             try
                             {
-                                request = (HttpWebRequest)WebRequest.Create(str3);
-                                request.Proxy = (IWebProxy)WebProxy.GetDefaultProxy();
+                                request = (HttpWebRequest)WebRequest.Create(balanceUrl);
+                                request.Proxy = WebProxy.GetDefaultProxy();
                                 request.Timeout = (int)new TimeSpan(0, 0, 60).TotalMilliseconds;
                                 request.KeepAlive = false;
                                 response = (HttpWebResponse)request.GetResponse();
                                 reader = new StreamReader(response.GetResponseStream());
                                 DBM.s1 = reader.ReadToEnd();
                                 reader.Close();
-                                if ((DBM.s1.ToUpper().Contains("CREDIT") || (num4 > 0)) || DBM.s1.ToUpper().Contains("REMAINIG SMS") || DBM.s1.ToUpper().Contains("ROUTE"))
+                                if (DBM.s1.ToUpper().Contains("CREDIT") || DBM.s1.ToUpper().Contains("REMAINIG SMS") || DBM.s1.ToUpper().Contains("ROUTE"))
                                 {
                                     if (DBM.Box_confirm("Your " + this.smstype + " Route SMS Balance...\n\n" + DBM.s1 + " \n\nAre you sure to SEND SMS ? ") == "No")
                                     {
@@ -355,62 +354,61 @@ namespace CalveLio
                             return;
                         }
                         this.lblProcessSMS.Text = "Connected to Web Service " + this.smstype;
-                        num = DateTime.Now.TimeOfDay.TotalMinutes;
-                        this.progressBar1.Maximum = table.Rows.Count;
-                        string str6 = "";
-                        string str7 = "";
-                        string str8 = "";
-                        int num5 = 0;
-                        HttpWebRequest request2 = null;
-                        HttpWebResponse response2 = null;
-                        int num6 = 0;
+                        startMinutes = DateTime.Now.TimeOfDay.TotalMinutes;
+                        this.progressBar1.Maximum = waitingTable.Rows.Count;
+                        string smsText = "";
+                        string number = "";
+                        string smsId = "";
+                        int sentCount = 0;
+                        HttpWebRequest smsRequest = null;
+                        HttpWebResponse smsResponse = null;
+                        int sentTotal = 0;
                         try
                         {
-                            DataTable table2 = new DataTable();
-                            table2 = DBM.SelectMethod("Select  COUNT(*) from SMS_Table where OK <>'F' ");
-                            num6 = Convert.ToInt32(table2.Rows[0][0].ToString().Trim());
+                            DataTable countTable = DBM.SelectMethod("Select  COUNT(*) from SMS_Table where OK <>'F' ");
+                            sentTotal = Convert.ToInt32(countTable.Rows[0][0].ToString().Trim());
                         }
                         catch
                         {
                             DBM.Box_error("Error SMS Send AC 1\r\nCall Brightline support");
                         }
-                        foreach (DataRow row in table.Rows)
+                        foreach (DataRow row in waitingTable.Rows)
                         {
-                            str6 = row["SMS_Text"].ToString();
-                            str7 = row["M1"].ToString();
-                            str8 = row["sms_ID"].ToString();
-                            this.lblProcessSMS.Text = str7 + "\r\n--------------------------\r\n" + str6;
+                            smsText = row["SMS_Text"].ToString();
+                            number = row["M1"].ToString();
+                            smsId = row["sms_ID"].ToString();
+                            this.lblProcessSMS.Text = number + "\r\n--------------------------\r\n" + smsText;
                             this.lblProcessSMS.Refresh();
-                            if (str7.Trim() != "")
+                            if (number.Trim() != "")
                             {
-                                if ((str.Trim().Contains("SMSnMMS.co.in") || str.Trim().Contains("dndopen.dove-sms.com")) || str.Trim().Contains("dtsms.norratec.example"))
+                                if ((routeUrl.Trim().Contains("SMSnMMS.co.in") || routeUrl.Trim().Contains("dndopen.dove-sms.com")) || routeUrl.Trim().Contains("dtsms.norratec.example"))
                                 {
-                                    str7 = "91" + str7;
+                                    number = "91" + number;
                                 }
-                                request2 = null;
-                                response2 = null;
+                                smsRequest = null;
+                                smsResponse = null;
                                 try
                                 {
                                     try 
                                     {
-                                        str2 = str.Replace("<SMSText>", Uri.EscapeDataString(str6));
-                                        str2 = str2.Replace("<To>", Uri.EscapeDataString(str7));
-                                        request2 = (HttpWebRequest)WebRequest.Create(str2);
-                                        if ((!str2.Trim().ToUpper().StartsWith("HTTP://SMSNMMS.CO.IN") && !str2.Trim().StartsWith("http://smsidea")) && ((!str2.Trim().StartsWith("http://dndsms.rudrasoftwares.net/") && !str2.Trim().StartsWith("http://mobileadz.in")) && str2.Trim().ToLower().StartsWith("http://sms.thinkertechnology.com")))
+                                        sendUrl = routeUrl.Replace("<SMSText>", Uri.EscapeDataString(smsText));
+                                        sendUrl = sendUrl.Replace("<To>", Uri.EscapeDataString(number));
+                                        smsRequest = (HttpWebRequest)WebRequest.Create(sendUrl);
+                                        if ((!sendUrl.Trim().ToUpper().StartsWith("HTTP://SMSNMMS.CO.IN") && !sendUrl.Trim().StartsWith("http://smsidea")) && ((!sendUrl.Trim().StartsWith("http://dndsms.rudrasoftwares.net/") && !sendUrl.Trim().StartsWith("http://mobileadz.in")) && sendUrl.Trim().ToLower().StartsWith("http://sms.thinkertechnology.com")))
                                         {
-                                            request2.ProtocolVersion = HttpVersion.Version10;
-                                            request2.Method = "POST";
+                                            smsRequest.ProtocolVersion = HttpVersion.Version10;
+                                            smsRequest.Method = "POST";
                                         }
-                                        request2.ContentType = "application/x-www-form-urlencoded";
-                                        request2.Proxy = (IWebProxy)WebProxy.GetDefaultProxy();
-                                        request2.Timeout = (int)new TimeSpan(0, 0, 60).TotalMilliseconds;
-                                        request2.UserAgent = "Mozilla/3.0 (compatible; My Browser/1.0)";
-                                        request2.KeepAlive = false;
-                                        response2 = (HttpWebResponse)request2.GetResponse();
-                                        StreamReader reader2 = new StreamReader(response2.GetResponseStream());
-                                        DBM.s1 = reader2.ReadToEnd();
-                                        reader2.Close();
-                                        if (str5 == "Yes")
+                                        smsRequest.ContentType = "application/x-www-form-urlencoded";
+                                        smsRequest.Proxy = WebProxy.GetDefaultProxy();
+                                        smsRequest.Timeout = (int)new TimeSpan(0, 0, 60).TotalMilliseconds;
+                                        smsRequest.UserAgent = "Mozilla/3.0 (compatible; My Browser/1.0)";
+                                        smsRequest.KeepAlive = false;
+                                        smsResponse = (HttpWebResponse)smsRequest.GetResponse();
+                                        StreamReader smsReader = new StreamReader(smsResponse.GetResponseStream());
+                                        DBM.s1 = smsReader.ReadToEnd();
+                                        smsReader.Close();
+                                        if (verification == "Yes")
                                         {
                                             try
                                             {
@@ -424,25 +422,25 @@ namespace CalveLio
                                             {
                                                 DBM.Box_error("Report \n" + DBM.s1.Trim());
                                                 this.web_defaultvalue();
-                                                if (response2 != null)
+                                                if (smsResponse != null)
                                                 {
-                                                    response2.Close();
+                                                    smsResponse.Close();
                                                 }
                                                 return;
                                             }
-                                            if (((DBM.s1.ToUpper().Contains("MESSAGE GID") || DBM.s1.ToUpper().Contains("CODE_N")) || ((DBM.s1.ToUpper().Contains("SUCCESS") || DBM.s1.ToUpper().Contains("STATUS=0")) || (DBM.s1.ToUpper().Contains("MESSAGE SUBMITTED") || DBM.s1.ToUpper().Contains("SUCCESS")))) || (((str2.ToUpper().Contains("RUDRA") || str2.ToLower().Contains("mobileadz.in")) || str2.ToUpper().Contains("SHREERANGBULKSMS")) || ((str2.ToLower().Contains("esms.norratec.example")) || str2.ToLower().Contains("http://bulksms.hakimisolution.com"))))
+                                            if (((DBM.s1.ToUpper().Contains("MESSAGE GID") || DBM.s1.ToUpper().Contains("CODE_N")) || ((DBM.s1.ToUpper().Contains("SUCCESS") || DBM.s1.ToUpper().Contains("STATUS=0")) || (DBM.s1.ToUpper().Contains("MESSAGE SUBMITTED") || DBM.s1.ToUpper().Contains("SUCCESS")))) || (((sendUrl.ToUpper().Contains("RUDRA") || sendUrl.ToLower().Contains("mobileadz.in")) || sendUrl.ToUpper().Contains("SHREERANGBULKSMS")) || ((sendUrl.ToLower().Contains("esms.norratec.example")) || sendUrl.ToLower().Contains("http://bulksms.hakimisolution.com"))))
                                             {
-                                                num6++;
-                                                num5++;
-                                                this.lblSMSCredit.Text = num5.ToString().Trim();
+                                                sentTotal++;
+                                                sentCount++;
+                                                this.lblSMSCredit.Text = sentCount.ToString().Trim();
                                                 this.lblSMSCredit.Refresh();
                                                 if (Manual.web_SMS_type == "Manual1" || Manual.web_SMS_type == "Manual2")
                                                 {
-                                                    DBM.ExecuteMethod("Insert into SMS_Table(SMS_from,Date,SMS_Text,M1,LongMessage1,NationalMesage1,OK) values('Direct','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + str6.Replace("'", "''") + "','" + str7.Replace("'", "''") + "','F','F','T')");
+                                                    DBM.ExecuteMethod("Insert into SMS_Table(SMS_from,Date,SMS_Text,M1,LongMessage1,NationalMesage1,OK) values('Direct','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + smsText.Replace("'", "''") + "','" + number.Replace("'", "''") + "','F','F','T')");
                                                 }
                                                 else
                                                 {
-                                                    DBM.ExecuteMethod("Update SMS_Table set OK = 'T' where SMS_ID = " + str8);
+                                                    DBM.ExecuteMethod("Update SMS_Table set OK = 'T' where SMS_ID = " + smsId);
                                                 }
                                                 this.progressBar1.Value++;
                                             }
@@ -450,66 +448,66 @@ namespace CalveLio
                                             {
                                                 this.web_defaultvalue();
                                                 DBM.Box_error(" Error \n" + DBM.s1 + "\n SMS Can't Send Pl. Try Again... \n check internet connection, your sms balance or sms api ");
-                                                num2 = DateTime.Now.TimeOfDay.TotalMinutes;
-                                                num3 = num2 - num;
-                                                string text2 = string.Format("{0:N2}", num3);
-                                                DBM.Box_display(num5 + " Messages Send in " + text2 + " Minutes");
-                                                if (response2 != null)
+                                                endMinutes = DateTime.Now.TimeOfDay.TotalMinutes;
+                                                elapsedMinutes = endMinutes - startMinutes;
+                                                string minutesSoFar = string.Format("{0:N2}", elapsedMinutes);
+                                                DBM.Box_display(sentCount + " Messages Send in " + minutesSoFar + " Minutes");
+                                                if (smsResponse != null)
                                                 {
-                                                    response2.Close();
+                                                    smsResponse.Close();
                                                 }
                                                 return;
                                             }
                                         }
                                         else
                                         {
-                                            num6++;
-                                            num5++;
-                                            this.lblSMSCredit.Text = num5.ToString().Trim();
+                                            sentTotal++;
+                                            sentCount++;
+                                            this.lblSMSCredit.Text = sentCount.ToString().Trim();
                                             this.lblSMSCredit.Refresh();
                                             if (Manual.web_SMS_type == "Manual1" || Manual.web_SMS_type == "Manual2")
                                             {
-                                                DBM.ExecuteMethod("Insert into SMS_Table(SMS_from,Date,SMS_Text,M1,LongMessage1,NationalMesage1,OK) values('Direct','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + str6.Replace("'", "''") + "','" + str7.Replace("'", "''") + "','F','F','T')");
+                                                DBM.ExecuteMethod("Insert into SMS_Table(SMS_from,Date,SMS_Text,M1,LongMessage1,NationalMesage1,OK) values('Direct','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + smsText.Replace("'", "''") + "','" + number.Replace("'", "''") + "','F','F','T')");
                                             }
                                             else
                                             {
-                                                DBM.ExecuteMethod("Update SMS_Table set OK = 'T' where SMS_ID = " + str8);
+                                                DBM.ExecuteMethod("Update SMS_Table set OK = 'T' where SMS_ID = " + smsId);
                                             }
                                             this.progressBar1.Value++;
                                         }
                                     }
-                                    catch(Exception exception2)
+                                    catch(Exception exception)
                                     {
                                         this.web_defaultvalue();
-                                        DBM.Box_error(" Error in Web Service  \n" + exception2.Message);
-                                        num2 = DateTime.Now.TimeOfDay.TotalMinutes;
-                                        num3 = num2 - num;
-                                        string text3 = string.Format("{0:N2}", num3);
-                                        DBM.Box_display(num5 + " Messages Send in " + text3 + " Minutes");
-                                        if (response2 != null)
+                                        DBM.Box_error(" Error in Web Service  \n" + exception.Message);
+                                        endMinutes = DateTime.Now.TimeOfDay.TotalMinutes;
+                                        elapsedMinutes = endMinutes - startMinutes;
+                                        string minutesSoFar = string.Format("{0:N2}", elapsedMinutes);
+                                        DBM.Box_display(sentCount + " Messages Send in " + minutesSoFar + " Minutes");
+                                        if (smsResponse != null)
                                         {
-                                            response2.Close();
+                                            smsResponse.Close();
                                         }
                                         return;
                                     }
                                 }
                                 finally
                                 {
-                                    if (response2 != null)
+                                    if (smsResponse != null)
                                     {
-                                        response2.Close();
+                                        smsResponse.Close();
                                     }
                                 }      
                             }
                         }
-                        num2 = DateTime.Now.TimeOfDay.TotalMinutes;
-                        num3 = num2 - num;
-                        string text = string.Format("{0:N2}", num3);
-                        DBM.Box_display(num5 + " Messages Send in " + text + " Minutes");
+                        endMinutes = DateTime.Now.TimeOfDay.TotalMinutes;
+                        elapsedMinutes = endMinutes - startMinutes;
+                        string minutes = string.Format("{0:N2}", elapsedMinutes);
+                        DBM.Box_display(sentCount + " Messages Send in " + minutes + " Minutes");
                     }
-                    catch (Exception exception3)
+                    catch (Exception exception)
                     {
-                        MessageBox.Show("Error during sending WEB SMS /n " + exception3.Message);
+                        MessageBox.Show("Error during sending WEB SMS /n " + exception.Message);
                         this.web_defaultvalue();
                         return;
                     }

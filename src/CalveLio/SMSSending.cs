@@ -46,12 +46,12 @@ namespace CalveLio
                 foreach (DataRow row in table.Rows)
                 {
                     string text = row["SMS_Text"].ToString();
-                    string no = row["M1"].ToString();
-                    this.lblProcessSMS.Text = no + "\r\n--------------------------\r\n" + text;
+                    string number = row["M1"].ToString();
+                    this.lblProcessSMS.Text = number + "\r\n--------------------------\r\n" + text;
                     this.lblProcessSMS.Refresh();
-                    if (no.Trim() != "")
+                    if (number.Trim() != "")
                     {
-                        DBM.s1 = WebGet(DBM.str_webroot1.Replace("<SMSText>", Uri.EscapeDataString(text)).Replace("<To>", Uri.EscapeDataString(no)));
+                        DBM.s1 = WebGet(DBM.str_webroot1.Replace("<SMSText>", Uri.EscapeDataString(text)).Replace("<To>", Uri.EscapeDataString(number)));
                         if (DBM.s1.ToUpper().Contains("INVALID"))
                         {
                             DBM.Box_error("Report \n" + DBM.s1.Trim());
