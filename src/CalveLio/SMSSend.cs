@@ -544,13 +544,13 @@ namespace CalveLio
             {
                 this.smstype = "Web1";
                 this.SMS_WEB();
-                base.Close();
+                this.Close();
             }
             else if (Manual.web_SMS_type == "Manual2")
             {
                 this.smstype = "Web2";
                 this.SMS_WEB();
-                base.Close();
+                this.Close();
             }
         }
 
@@ -577,7 +577,7 @@ namespace CalveLio
             this.btnCreateSMS = new Button();
             this.panel1.SuspendLayout();
             ((ISupportInitialize)this.pictureBoxGSMTower).BeginInit();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.panel1.BackColor = Color.FromArgb(252, 255, 252);
             this.panel1.Controls.Add(this.label3);
             this.panel1.Dock = DockStyle.Top;
@@ -670,31 +670,31 @@ namespace CalveLio
             this.btnCreateSMS.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.btnCreateSMS.UseVisualStyleBackColor = false;
             this.btnCreateSMS.Click += new EventHandler(this.btnCreateSMS_Click);
-            base.AutoScaleMode = AutoScaleMode.None;
+            this.AutoScaleMode = AutoScaleMode.None;
             this.BackColor = Color.FromArgb(252, 255, 252);
-            base.ClientSize = new Size(984, 571);
-            base.Controls.Add(this.lblSMSCredit);
-            base.Controls.Add(this.pictureBoxGSMTower);
-            base.Controls.Add(this.progressBar1);
-            base.Controls.Add(this.lblProcessSMS);
-            base.Controls.Add(this.button2);
-            base.Controls.Add(this.button1);
-            base.Controls.Add(this.panel1);
-            base.Controls.Add(this.btnCreateSMS);
+            this.ClientSize = new Size(984, 571);
+            this.Controls.Add(this.lblSMSCredit);
+            this.Controls.Add(this.pictureBoxGSMTower);
+            this.Controls.Add(this.progressBar1);
+            this.Controls.Add(this.lblProcessSMS);
+            this.Controls.Add(this.button2);
+            this.Controls.Add(this.button1);
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.btnCreateSMS);
             this.Font = new Font("Calibri", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            base.FormBorderStyle = FormBorderStyle.FixedDialog;
-            base.Icon = (Icon)resources.GetObject("$this.Icon");
-            base.MaximizeBox = false;
-            base.Name = "SMSSend";
-            base.StartPosition = FormStartPosition.CenterScreen;
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.Icon = (Icon)resources.GetObject("$this.Icon");
+            this.MaximizeBox = false;
+            this.Name = "SMSSend";
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "SMS Send";
-            base.Load += new EventHandler(this.SMSSend_Load);
-            base.Shown += new EventHandler(this.SMSSend_Shown);
+            this.Load += new EventHandler(this.SMSSend_Load);
+            this.Shown += new EventHandler(this.SMSSend_Shown);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             ((ISupportInitialize)this.pictureBoxGSMTower).EndInit();
-            base.ResumeLayout(false);
-            base.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }

@@ -68,7 +68,7 @@ namespace CalveLio
                 DBM.Box_error(" Error in Web Service  \n" + exception.Message);
             }
             DBM.Box_display(count + " Messages Send");
-            base.Close();
+            this.Close();
         }
 
         private void InitializeComponent()
@@ -76,7 +76,7 @@ namespace CalveLio
             this.lblCredit = new Label();
             this.lblProcessSMS = new Label();
             this.progressBar1 = new ProgressBar();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.lblCredit.Location = new Point(12, 12);
             this.lblCredit.Name = "lblCredit";
             this.lblCredit.Size = new Size(404, 23);
@@ -88,16 +88,16 @@ namespace CalveLio
             this.progressBar1.Size = new Size(404, 31);
             this.progressBar1.Style = ProgressBarStyle.Continuous;
             this.BackColor = Color.FromArgb(252, 255, 252);
-            base.ClientSize = new Size(428, 210);
-            base.Controls.Add(this.lblCredit);
-            base.Controls.Add(this.lblProcessSMS);
-            base.Controls.Add(this.progressBar1);
+            this.ClientSize = new Size(428, 210);
+            this.Controls.Add(this.lblCredit);
+            this.Controls.Add(this.lblProcessSMS);
+            this.Controls.Add(this.progressBar1);
             this.Font = new Font("Calibri", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            base.FormBorderStyle = FormBorderStyle.FixedDialog;
-            base.Name = "SMSSending";
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.Name = "SMSSending";
             this.Text = "SMS Sending";
-            base.Shown += new EventHandler(this.SMSSending_Shown);
-            base.ResumeLayout(false);
+            this.Shown += new EventHandler(this.SMSSending_Shown);
+            this.ResumeLayout(false);
         }
     }
 }
