@@ -77,7 +77,6 @@ namespace CalveLio
         public static SQLiteConnection con = new SQLiteConnection();
         public static void Connection()
         {
-            string id = System.Windows.Forms.SystemInformation.ComputerName.Trim();
             path = System.Windows.Forms.Application.StartupPath;
  
             con = new SQLiteConnection("data source=" + Path.Combine(path, "AlphaSMS.mdb"));
@@ -115,7 +114,7 @@ namespace CalveLio
             }
             catch (Exception excp)
             {
-                DBM.Box_error("System Error :" + excp.Message.ToString());
+                DBM.Box_error("System Error :" + excp.Message);
             }
         }
         public static void ExecuteMethod_Bulk(string qry)
@@ -146,7 +145,7 @@ namespace CalveLio
             }
             catch (System.Exception excp)
             {
-                DBM.Box_error("DB LC002 " + excp.Message.ToString());
+                DBM.Box_error("DB LC002 " + excp.Message);
             }
 
             return dt;
@@ -155,11 +154,10 @@ namespace CalveLio
         public static long GetLastID(string Tablename,string ColumnName)
         {
             long id = 1;
-            DataTable sda = new DataTable();
-            sda = SelectMethod("select " + ColumnName + " from " + Tablename + " order by " + ColumnName + " desc");
-            if (sda.Rows.Count > 0)
+            DataTable dt = SelectMethod("select " + ColumnName + " from " + Tablename + " order by " + ColumnName + " desc");
+            if (dt.Rows.Count > 0)
             {
-                id = Convert.ToInt64(sda.Rows[0][0]) + 1;
+                id = Convert.ToInt64(dt.Rows[0][0]) + 1;
             }
             return id;
         }
@@ -170,22 +168,22 @@ namespace CalveLio
         public static string findpath = "";
         public static void checkpath()
         {
-            string path1 = System.Reflection.Assembly.GetExecutingAssembly().Location;
-            string path2 = Path.GetPathRoot(path1);
+            string assemblyPath = System.Reflection.Assembly.GetExecutingAssembly().Location;
+            string pathRoot = Path.GetPathRoot(assemblyPath);
 
             DriveInfo[] allDrives = DriveInfo.GetDrives();
 
-            string path4 = "";
+            string networkDrives = "";
             foreach (DriveInfo d in allDrives)
             {
                 if (d.DriveType == DriveType.Network)
                 {
-                    path4 += d.Name;
+                    networkDrives += d.Name;
                 }
 
             }
 
-            if ((path1.IndexOf(":") != 1 && path2 != "/") || path4.ToUpper().Contains(path2.ToUpper()))
+            if ((assemblyPath.IndexOf(":") != 1 && pathRoot != "/") || networkDrives.ToUpper().Contains(pathRoot.ToUpper()))
 
                 findpath = "Remote";
 

@@ -25,9 +25,9 @@ namespace CalveLio
             public static DataTable SelectMethod(string query)
             {
                 DataTable dt = new DataTable();
-                OleDbDataAdapter dr = new OleDbDataAdapter(query, con);
+                OleDbDataAdapter da = new OleDbDataAdapter(query, con);
 
-               dr.Fill(dt);
+               da.Fill(dt);
                 return dt;
             }
             public static void ExecuteMethod(string query)

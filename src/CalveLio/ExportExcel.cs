@@ -15,10 +15,8 @@ namespace CalveLio
             Microsoft.Office.Interop.Excel.Application MyApp = new Microsoft.Office.Interop.Excel.Application();
             MyApp.Visible = true;
 
-            Microsoft.Office.Interop.Excel.Workbook MyBook = null;
-
-            //'Adding new WorkBook
-            MyBook = MyApp.Workbooks.Add(Microsoft.Office.Interop.Excel.XlWBATemplate.xlWBATWorksheet);
+            //Adding new WorkBook
+            Microsoft.Office.Interop.Excel.Workbook MyBook = MyApp.Workbooks.Add(Microsoft.Office.Interop.Excel.XlWBATemplate.xlWBATWorksheet);
 
             Microsoft.Office.Interop.Excel.Worksheet MySheet = (Microsoft.Office.Interop.Excel.Worksheet)MyBook.ActiveSheet;
 
@@ -29,8 +27,7 @@ namespace CalveLio
                 MySheet.Cells[1, ColumnIndex] = col.ColumnName;
             }
 
-            var loopTo = dt.Rows.Count - 0;
-            for (int i = 0; i < loopTo; i++)
+            for (int i = 0; i < dt.Rows.Count; i++)
             {
                 for (int j = 0; j < dt.Columns.Count; j++)
                 {

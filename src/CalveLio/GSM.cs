@@ -24,8 +24,7 @@ namespace CalveLio
             {
                 try
                 {
-                    int port = Convert.ToInt32(ports[i].Remove(0, 3).ToString());
-                    string portname=ports[i].ToString();
+                    int port = Convert.ToInt32(ports[i].Remove(0, 3));
 
                     comm = new GsmCommMain(port, DBM.int_baudRate, DBM.int_timeout);
                     comm.Open();
@@ -107,10 +106,7 @@ namespace CalveLio
                 {
                     try
                     {
-                        OutgoingSmsPdu[] pdus = null;
-                        OutgoingSmsPdu[] pdus2 = SmartMessageFactory.CreateConcatTextMessage(Message, number);
-
-                        pdus = pdus2;
+                        OutgoingSmsPdu[] pdus = SmartMessageFactory.CreateConcatTextMessage(Message, number);
 
                         if (pdus.Length != 0)
                         {
@@ -130,9 +126,9 @@ namespace CalveLio
                     }
                 }
             }
-            catch (Exception eee)
+            catch (Exception exception)
             {
-                MessageBox.Show(eee.Message.ToString());
+                MessageBox.Show(exception.Message);
             }
             
             return "Fail";
@@ -141,7 +137,7 @@ namespace CalveLio
         // force split on long strings
         private string[] splitonlength(string record, int size)
         {
-            string[] arrayFixedCols = new string[Convert.ToInt32(record.Length / size) + 1];
+            string[] arrayFixedCols = new string[record.Length / size + 1];
 
             int position = 0;
             int i = 0;
